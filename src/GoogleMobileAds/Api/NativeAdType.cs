@@ -1,0 +1,10 @@
+namespace GoogleMobileAds.Api
+{
+    public enum NativeAdType
+    {
+        /// <summary>
+        /// Only member, so a default NativeAdType value is CustomTemplate.
+        /// </summary>
+        CustomTemplate = 0,
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class LoopRotate : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+    {
+
+        gameObject.transform.Rotate(new Vector3(0, 0, 0));
+
+        // A linear loop to -1080 degrees at 45 degrees per second, so the object turns steadily
+        // without easing pauses.
+        iTween.RotateTo(gameObject, iTween.Hash(
+                  "z", -1080f,
+                  "loopType", iTween.LoopType.loop,
+                  "speed", 45f,
+                   "easeType", iTween.EaseType.linear
+                  ));
+    }
+
+    // Update is called once per frame
+    void Update ()
+    {
+	
+	}
+}
