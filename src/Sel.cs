@@ -147,6 +147,15 @@ public class Sel : MonoBehaviour
             GameObject.Find("BtnRight").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         }
     }
+    /// <summary>
+    /// Called by name from a jar's button with the jar's number (1 to 6); opens the making level.
+    /// </summary>
+    void selJar(int num)
+    {
+        GameManager.Instance.jarCount = num;
+        Application.LoadLevel(2);
+    }
+
     // Update is called once per frame
     void Update()
     {
