@@ -81,8 +81,7 @@ static class Levels
 		for (int i = 1; i <= 4; i++)
 		{
 			Button("stick" + i, -2.45f, 2.5f - i, cam, "selCandy", i, false, 0);
-			Set(making, "cottonColor" + i, Make("cottonColor" + i, 1.38f, 0, 1));
-			GameObject.Find("cottonColor" + i).SetActive(false);
+			Panel(making, i, 1.38f, 0, false);
 			Button("color" + i, 1.38f, 2.5f - i, cam, "selStick", i);
 		}
 		GameObject stick = Make("stick", 2, 1.5f, 0, typeof(SpriteRenderer), typeof(BoxCollider));
@@ -106,8 +105,7 @@ static class Levels
 		for (int i = 1; i <= 4; i++)
 		{
 			Button("stick" + i, -2.42f, 2.5f - i, cam, "tapOptions", i, false, 0);
-			Set(decor, "cottonColor" + i, Make("cottonColor" + i, 2.37f, -0.38f, 1));
-			GameObject.Find("cottonColor" + i).SetActive(i == 1);
+			Panel(decor, i, 2.37f, -0.38f, i == 1);
 			Make("candy" + i, i - 2.5f, 1.5f, 0, typeof(SpriteRenderer));
 			Make("fruit" + i, i - 2.5f, -0.2f, 0, typeof(SpriteRenderer));
 			for (int n = 1; n <= 4; n++) Button(picks[i - 1] + n, 2.37f, 2 - n, cam, picks[i - 1], n);
@@ -136,6 +134,14 @@ static class Levels
 		button.number = number;
 		button.enabled = on;
 		return o;
+	}
+
+	/// <summary>The panel of colours or options that the script's field cottonColorN holds.</summary>
+	static void Panel(object script, int i, float x, float y, bool shown)
+	{
+		GameObject panel = Make("cottonColor" + i, x, y, 1);
+		panel.SetActive(shown);
+		Set(script, "cottonColor" + i, panel);
 	}
 
 	/// <summary>A sprite that starts transparent.</summary>

@@ -122,11 +122,14 @@ public class GameTests
 		Assert.Contains("AdMob interstitial", log.ToString());
 		Do("drag bottle 3 3", "wait 0.5");
 		At("bottle", 3, 3);
+		Assert.Equal(0, Find("bottle").transform.eulerAngles.z);
 		Assert.False(Part<tk2dButton>("off").enabled);
 		Do(Making[3..5]);
 		Assert.Equal(new Vector3(1, 1, 0), Find("machine_item").transform.localScale);
 		Assert.Equal("tapBtn", Part<tk2dButton>("off").TouchUp);
 		Assert.True(Part<tk2dButton>("off").enabled);
+		Do("drag bottle 3 3");
+		At("bottle", -5, -3.12f);
 		Do(Making[5..7]);
 		At("panel", -2.45f, 1.16f);
 		Assert.True(Part<Animator>("machine_ani3").enabled && Part<tk2dButton>("stick4").enabled);
@@ -137,6 +140,8 @@ public class GameTests
 		Assert.Equal(new[] { false, true, false, false }, new[] { 1, 2, 3, 4 }.Select(i => Find("cottonColor" + i).activeSelf));
 		Do(Making[9..11]);
 		Assert.Equal("s1_Making/cottons/shape-2/candy2_3", Sprite("candy"));
+		Do("drag stick 3 3");
+		Assert.Equal(0, Find("candy").transform.localScale.x);
 		Do(Making[11..13]);
 		Assert.Equal("tapBtn", Part<tk2dButton>("off").TouchUp);
 		Do(Making[13]);
@@ -173,6 +178,7 @@ public class GameTests
 		Do("tap selCandy2", "wait 1");
 		Assert.Equal(1, Count(log.ToString(), "Chartboost interstitial"));
 		Do("tap home", "wait 0.1");
+		Assert.Equal(2, Count(log.ToString(), "AdMob interstitial"));
 		Assert.Equal(0, GameManager.Instance.jarCount + GameManager.Instance.stickCount + GameManager.Instance.candyColor);
 		Assert.EndsWith("level 0", output.ToString().Trim());
 		Assert.Equal(new Vector3(0, 0, -10), Find("Main Camera").transform.position);

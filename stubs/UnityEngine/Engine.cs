@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		public static List<GameObject> objects = new List<GameObject>();
 		/// <summary>The host's layout of a level, made when Application.LoadLevel asks for it.</summary>
-		public static Action<int> layout;
+		static Action<int> layout;
 		internal static int nextLevel = -1;
 		public static bool quit;
 		static List<Routine> routines = new List<Routine>();
