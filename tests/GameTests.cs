@@ -38,7 +38,7 @@ public class GameTests
 
 	static string Sprite(string name) { return Part<SpriteRenderer>(name).sprite.name; }
 
-	int Count(string text, string what) { return Regex.Matches(text, Regex.Escape(what)).Count; }
+	static int Count(string text, string what) { return Regex.Matches(text, Regex.Escape(what)).Count; }
 
 	[Fact]
 	public void MenuIntroBringsTheCameraThenTitleAndButtons()
