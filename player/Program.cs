@@ -63,12 +63,15 @@ public static class Program
 		Engine.Mouse(target, "OnMouseDown");
 		Engine.Frame();
 		if (drag)
+		{
+			Vector3 to = new Vector3(Number(words[words.Length - 2]), Number(words[words.Length - 1]));
 			for (int i = 1; i <= 30; i++)
 			{
-				Point(Vector3.Lerp(from, new Vector3(Number(words[words.Length - 2]), Number(words[words.Length - 1])), i / 30f));
+				Point(Vector3.Lerp(from, to, i / 30f));
 				Engine.Mouse(target, "OnMouseDrag");
 				Engine.Frame();
 			}
+		}
 		Engine.Mouse(target, "OnMouseUp");
 		Engine.Frame();
 		return null;
