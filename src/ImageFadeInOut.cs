@@ -40,6 +40,7 @@ public class ImageFadeInOut : MonoBehaviour
                 img.color = new Color(1, 1, 1, i);
                 yield return null;
             }
+            img.color = new Color(1, 1, 1, 1);
         }
     }
 }

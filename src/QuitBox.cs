@@ -37,9 +37,7 @@ public class QuitBox : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true every frame while Escape is held, so the tween restarts on each of those
-        // frames.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             iTween.MoveTo(gameObject, iTween.Hash(
                 "x", 0f,

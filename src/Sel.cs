@@ -40,10 +40,10 @@ public class Sel : MonoBehaviour
             GameObject.Find("BtnLeft").GetComponent<tk2dButton>().enabled = true;
             GameObject.Find("BtnLeft").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1f);
 
-            // Both branches slide the strip 10 units left; only the button states before the move
-            // differ.
+            // Both branches slide the strip to its next page, 10 units left; only the button states
+            // before the move differ.
             iTween.MoveTo(GameObject.Find("Obj"), iTween.Hash(
-            "x", GameObject.Find("Obj").transform.localPosition.x - 10,
+            "x", counter_b * 10f,
             "y", 0f,
             "islocal", true,
             "time", 0.5f,
@@ -54,7 +54,7 @@ public class Sel : MonoBehaviour
         else
         {
             iTween.MoveTo(GameObject.Find("Obj"), iTween.Hash(
-            "x", GameObject.Find("Obj").transform.localPosition.x - 10,
+            "x", counter_b * 10f,
             "y", 0f,
             "islocal", true,
             "time", 0.5f,
@@ -102,9 +102,9 @@ public class Sel : MonoBehaviour
             GameObject.Find("BtnLeft").GetComponent<tk2dButton>().enabled = false;
             GameObject.Find("BtnLeft").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0.5f);
 
-            // Slides the strip 10 units right and calls leftBtn when the tween finishes.
+            // Slides the strip back a page, 10 units right, and calls leftBtn when the tween finishes.
             iTween.MoveTo(GameObject.Find("Obj"), iTween.Hash(
-                        "x", GameObject.Find("Obj").transform.localPosition.x + 10,
+                        "x", counter_b * 10f,
                         "y", 0f,
                         "islocal", true,
                         "time", 0.5f,
@@ -115,7 +115,7 @@ public class Sel : MonoBehaviour
         else
         {
             iTween.MoveTo(GameObject.Find("Obj"), iTween.Hash(
-            "x", GameObject.Find("Obj").transform.localPosition.x + 10,
+            "x", counter_b * 10f,
             "y", 0f,
             "islocal", true,
             "time", 0.5f,

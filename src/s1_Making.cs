@@ -344,7 +344,7 @@ public class s1_Making : MonoBehaviour
 	{
 		// Spins the stick three full turns while it jumps at the same time; the spin alone drives
 		// the next step.
-		GameObject.Find ("stick").transform.DORotate (new Vector3 (1, 1, 1080), 0.7f, RotateMode.Fast).SetEase (Ease.Linear).OnComplete (()=>
+		GameObject.Find ("stick").transform.DORotate (new Vector3 (1, 1, 1080), 0.7f, RotateMode.FastBeyond360).SetEase (Ease.Linear).OnComplete (()=>
 			{
 				this.showNext();
 			});

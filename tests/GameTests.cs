@@ -86,13 +86,16 @@ public class GameTests
 	[Fact]
 	public void JarPagerStopsAtBothEnds()
 	{
-		Do("tap play");
-		for (int i = 0; i < 3; i++) Do("tap BtnRight", "wait 0.6");
+		Do("tap play", "tap BtnRight", "tap BtnRight", "wait 0.6");
+		At("Obj", -20, 0);
+		Do("tap BtnRight", "wait 0.6");
 		At("Obj", -30, 0);
 		Assert.False(Part<tk2dButton>("BtnRight").enabled);
 		Assert.Equal(0.5f, Part<tk2dSprite>("BtnRight").color.a);
 		Assert.True(Part<tk2dButton>("BtnLeft").enabled);
-		for (int i = 0; i < 3; i++) Do("tap BtnLeft", "wait 0.6");
+		Do("tap BtnLeft", "tap BtnLeft", "wait 0.6");
+		At("Obj", -10, 0);
+		Do("tap BtnLeft", "wait 0.6");
 		At("Obj", 0, 0);
 		Assert.False(Part<tk2dButton>("BtnLeft").enabled);
 		Assert.Equal(0.5f, Part<tk2dSprite>("BtnLeft").color.a);

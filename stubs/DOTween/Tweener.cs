@@ -10,7 +10,7 @@ namespace DG.Tweening
 
 	public enum LoopType { Restart, Yoyo }
 
-	public enum RotateMode { Fast, LocalAxisAdd }
+	public enum RotateMode { Fast, FastBeyond360, LocalAxisAdd }
 
 	public delegate void TweenCallback();
 
@@ -82,7 +82,7 @@ namespace DG.Tweening
 			});
 		}
 
-		/// <summary>Fast turns to the given angles; LocalAxisAdd turns by them.</summary>
+		/// <summary>Fast and FastBeyond360 turn to the given angles; LocalAxisAdd turns by them.</summary>
 		public static Tweener DORotate(this Transform t, Vector3 angles, float duration, RotateMode mode = RotateMode.Fast)
 		{
 			return Tweener.On(t, duration, () =>

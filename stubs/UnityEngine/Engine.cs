@@ -54,6 +54,7 @@ namespace UnityEngine
 				}
 			foreach (MonoBehaviour b in all)
 				if (Runs(b) && b.started) Call(b, "Update");
+			Input.before = new HashSet<KeyCode>(Input.held);
 			for (int i = due - 1; i >= 0; i--)
 			{
 				Routine r = routines[i];

@@ -13,8 +13,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static HashSet<KeyCode> held = new HashSet<KeyCode>();
-		public static bool GetKey(KeyCode key) { return held.Contains(key); }
+		public static HashSet<KeyCode> held = new HashSet<KeyCode>(), before = new HashSet<KeyCode>();
+		public static bool GetKeyDown(KeyCode key) { return held.Contains(key) && !before.Contains(key); }
 	}
 
 	public static class Time
