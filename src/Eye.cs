@@ -19,11 +19,8 @@ public class Eye : MonoBehaviour
         Vector3 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         mousePos.z = 0;
         Vector3 newMovePlace = mousePos - gameObject.transform.position;
-        newMovePlace = newMovePlace * 1f;
         // Caps the lens travel at 0.1 units from its resting spot, keeping it inside the eye.
         newMovePlace = Vector3.ClampMagnitude(newMovePlace, 0.1f);
-
-        Vector3 tempVec = lensOriginalPlace + newMovePlace;
 
         gameObject.transform.localPosition = lensOriginalPlace + newMovePlace;
     }
