@@ -19,19 +19,19 @@ public class s2_Decor : MonoBehaviour
 
 		if(GameManager.Instance.stickCount==1)
 		{
-			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-1/candy1_"+GameManager.Instance.candyColor) as Sprite;
+			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-1/candy1_"+GameManager.Instance.candyColor);
 		}
 		if(GameManager.Instance.stickCount==2)
 		{
-			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-2/candy2_"+GameManager.Instance.candyColor) as Sprite;
+			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-2/candy2_"+GameManager.Instance.candyColor);
 		}
 		if(GameManager.Instance.stickCount==3)
 		{
-			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-3/candy3_"+GameManager.Instance.candyColor) as Sprite;
+			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-3/candy3_"+GameManager.Instance.candyColor);
 		}
 		if(GameManager.Instance.stickCount==4)
 		{
-			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-4/candy4_"+GameManager.Instance.candyColor) as Sprite;
+			GameObject.Find("candy").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s1_Making/cottons/shape-4/candy4_"+GameManager.Instance.candyColor);
 		}
 			
 		GameObject.Find("panel").transform.DOLocalMove(new Vector3(-2.42f,0.5f,0),1).SetEase(Ease.InOutBack).OnComplete(() => {
@@ -111,7 +111,7 @@ public class s2_Decor : MonoBehaviour
 		GameObject.Find ("charge1").GetComponent<AudioSource> ().Play ();
 
 		GameObject.Find("candy"+num).transform.DOScale(new Vector3(0.8f,0.8f,1),0.7f).SetEase(Ease.OutElastic);
-		GameObject.Find("candy"+num).GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/candy/candy"+num) as Sprite;
+		GameObject.Find("candy"+num).GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/candy/candy"+num);
 		check1=true;
 	}
 	void selStick(int num)
@@ -119,7 +119,7 @@ public class s2_Decor : MonoBehaviour
 		GameObject.Find ("spiral").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find ("spiral").GetComponent<AudioSource> ().Play ();
 
-		GameObject.Find("stick").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/cotonstick/stick"+num) as Sprite;
+		GameObject.Find("stick").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/cotonstick/stick"+num);
 		check2=true;
 	}
 	void selFruit(int num)
@@ -128,7 +128,7 @@ public class s2_Decor : MonoBehaviour
 		GameObject.Find ("charge1").GetComponent<AudioSource> ().Play ();
 
 		GameObject.Find("fruit"+num).transform.DOScale(new Vector3(0.4f,0.4f,1),0.7f).SetEase(Ease.OutElastic);
-		GameObject.Find("fruit"+num).GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/fruit/fruit"+num) as Sprite;
+		GameObject.Find("fruit"+num).GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/fruit/fruit"+num);
 		check3=true;
 	}
 
@@ -138,7 +138,7 @@ public class s2_Decor : MonoBehaviour
 		GameObject.Find ("spiral").GetComponent<AudioSource> ().Play ();
 
 		GameObject.Find("ribbon").transform.DOScale(new Vector3(1,1,1),0.7f).SetEase(Ease.OutElastic);
-		GameObject.Find("ribbon").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/ribon/ribon"+num) as Sprite;
+		GameObject.Find("ribbon").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("s2_Decor/ribon/ribon"+num);
 		check4=true;
 	}
 	
